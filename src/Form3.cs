@@ -290,6 +290,45 @@ namespace PrinoMex
 		}
 
 		/// <summary>
+		/// In "edit" mode the fields show row Module1.it of the list; in "new" mode they keep their
+		/// defaults.
+		/// </summary>
+		private void Form3_Load(System.Object sender, System.EventArgs e)
+		{
+			if (Module1.newedit == "edit")
+			{
+				itmx = My.MyProject.Forms.Form2.ListView1.Items[Module1.it];
+				TextBox1.Text = itmx.Text;
+				tmp = itmx.SubItems[1].Text;
+				DateTimePicker1.Value = Conversions.ToDate(tmp);
+				NumericUpDown1.Value = Conversions.ToDecimal(itmx.SubItems[2].Text);
+			}
+		}
+
+		/// <summary>
+		/// Save adds a row ("new") or changes row Module1.it ("edit"), writes shop.ini and
+		/// enables the list window again.
+		/// </summary>
+		private void Button1_Click(System.Object sender, System.EventArgs e)
+		{
+			if (Module1.newedit == "new")
+			{
+				itmx = My.MyProject.Forms.Form2.ListView1.Items.Add(TextBox1.Text);
+				itmx.SubItems.Add(DateTimePicker1.Value.ToShortDateString());
+				itmx.SubItems.Add(Conversions.ToString(NumericUpDown1.Value));
+			}
+			else
+			{
+				itmx.Text = TextBox1.Text;
+				itmx.SubItems[1].Text = DateTimePicker1.Value.ToShortDateString();
+				itmx.SubItems[2].Text = Conversions.ToString(NumericUpDown1.Value);
+			}
+			Module1.saveprod();
+			My.MyProject.Forms.Form2.Enabled = true;
+			Close();
+		}
+
+		/// <summary>
 		/// Cancel only re-enables the list window and closes, so nothing typed here reaches the
 		/// list. The list window must be enabled again here, or it stays locked after the dialog
 		/// goes away.

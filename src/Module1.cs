@@ -75,10 +75,10 @@ namespace PrinoMex
 				ascdesc = ascd;
 			}
 			/// <summary>
-			/// The parameters arrive in reverse order: x is the second item. So mode 1 puts larger
-			/// values first and mode 2 puts smaller values first, in both branches.
+			/// Mode 1 (Ascending) puts smaller values first and mode 2 (Descending) puts larger
+			/// values first, in both branches.
 			/// </summary>
-			public int Compare(object y, object x)
+			public int Compare(object x, object y)
 			{
 				if (col == 2)
 				{
