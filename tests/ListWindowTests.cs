@@ -59,7 +59,8 @@ namespace PrinoMex.Tests
 		[Fact]
 		public void AddPutsTheTypedRowIntoTheListAndShopIni()
 		{
-			Form2 list = ShowList();
+			Form2 list = MyProject.Forms.Form2;
+			list.Show();
 			Assert.Empty(list.ListView1.Items);
 
 			list.Button1.PerformClick();
