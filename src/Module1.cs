@@ -67,7 +67,7 @@ namespace PrinoMex
 			public ListViewItemComparer()
 			{
 				col = 0;
-				ascdesc = 1;
+				ascdesc = (int)SortOrder.Ascending;
 			}
 			public ListViewItemComparer(int column, int ascd)
 			{
@@ -75,8 +75,8 @@ namespace PrinoMex
 				ascdesc = ascd;
 			}
 			/// <summary>
-			/// Mode 1 (Ascending) puts smaller values first and mode 2 (Descending) puts larger
-			/// values first, in both branches.
+			/// Ascending puts smaller values first and Descending puts larger values first, in both
+			/// branches.
 			/// </summary>
 			public int Compare(object x, object y)
 			{
@@ -89,7 +89,7 @@ namespace PrinoMex
 
 					switch (ascdesc)
 					{
-						case 1:
+						case (int)SortOrder.Ascending:
 							if (leftValue > rightValue)
 							{
 								return 1;
@@ -102,7 +102,7 @@ namespace PrinoMex
 							{
 								return 0;
 							}
-						case 2:
+						case (int)SortOrder.Descending:
 							if (leftValue > rightValue)
 							{
 								return -1;
@@ -115,9 +115,9 @@ namespace PrinoMex
 							{
 								return 0;
 							}
-						// Mode 0 treats every pair as equal. Any other mode on the price column
+						// None treats every pair as equal. Any other mode on the price column
 						// also falls through to return 0.
-						case 0:
+						case (int)SortOrder.None:
 							return 0;
 						default:
 							break;
@@ -127,7 +127,7 @@ namespace PrinoMex
 				{
 					// Every column other than the price column uses culture-aware string
 					// comparison.
-					if (ascdesc == 2)
+					if (ascdesc == (int)SortOrder.Descending)
 					{
 						return string.Compare(((ListViewItem)y).SubItems[col].Text, ((ListViewItem)x).SubItems[col].Text);
 					}
