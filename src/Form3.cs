@@ -12,8 +12,6 @@ namespace PrinoMex
 	public partial class Form3 : Form
 	{
 		private ListViewItem itmx;
-		private string tmp;
-		private string[] tmp2;
 
 		[DebuggerNonUserCode()]
 		public Form3()
@@ -299,8 +297,7 @@ namespace PrinoMex
 			{
 				itmx = My.MyProject.Forms.Form2.ListView1.Items[Module1.it];
 				TextBox1.Text = itmx.Text;
-				tmp = itmx.SubItems[1].Text;
-				DateTimePicker1.Value = Conversions.ToDate(tmp);
+				DateTimePicker1.Value = Conversions.ToDate(itmx.SubItems[1].Text);
 				NumericUpDown1.Value = Conversions.ToDecimal(itmx.SubItems[2].Text);
 			}
 		}
