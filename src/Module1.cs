@@ -49,7 +49,7 @@ namespace PrinoMex
 				FileSystem.FileClose(3);
 				FileSystem.FileCopy(Application.StartupPath + @"\tmp.ini", Application.StartupPath + @"\shop.ini");
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				Interaction.MsgBox("Cannot save: " + Application.StartupPath + @"\shop.ini", MsgBoxStyle.OkOnly, null);
 				// Closes the handle left open when the failure happened between open and close.
